@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Text.RegularExpressions;
-using SmartLocalization;
 
 public class EmailValidator : MonoBehaviour {
 	

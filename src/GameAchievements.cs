@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using SmartLocalization;
 
 /// <summary>
 /// Wraps the Unity Social API with the Google Play Games platform for achievements and
