@@ -68,7 +68,7 @@ public class GameHost
 			}
 			Frame (TAP_FRAME);
 		}
-		Wait (0.3f);
+		Wait (0.5f);
 	}
 
 	public void Type (string name, string text)

@@ -431,8 +431,8 @@ public class GameScene
 		GameObject form = SimpleForm (AnimationForms.FORM_MISSIONS, MainPrefs.BUTTON_MISSIONS_X,
 			MainPrefs.BUTTON_MISSIONS_NEXT, MainPrefs.BUTTON_MISSIONS_PREVIOUS);
 		GameObject content = Obj (MainPrefs.SLIDER_CONTENT, form);
-		Anim (content, "AnimationMissionsNext", 0.5f, false);
-		Anim (content, "AnimationMissionsPrevious2", 0.5f, false);
+		Anim (content, "AnimationMissionsNext", 0.25f, false);
+		Anim (content, "AnimationMissionsPrevious2", 0.25f, false);
 		missions.content = content;
 		missions.contentRectTransform = Add<RectTransform> (content);
 		missions.gridLayout = Add<GridLayoutGroup> (content);
