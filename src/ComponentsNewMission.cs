@@ -26,7 +26,7 @@ public class ComponentsNewMission : MonoBehaviour {
 		ChangeFormIcon (icon, level);
 		// A level equal to the mission count means every mission is done, so the start-over text
 		// and button are shown instead of indexing past the end.
-		if(level==MissionsTime.MISSION_SECONDS.Length) {
+		if(level==MissionsText.MISSION_TEXT.Length) {
 			textMission.text = "Hi " + hackerName + ", Thanks for your loyalty to complete all missions that I give you.\n" +
 				"<color=yellow>You can start over and gain huge bonuses!</color>";
 			buttonStart.GetComponent<Renderer>().material.mainTexture = startOver;
@@ -41,7 +41,7 @@ public class ComponentsNewMission : MonoBehaviour {
 	public void StartNewMission(bool checkStartOver) {
 		// With checkStartOver false the start-over form is bypassed and a mission starts even
 		// after the last one.
-		if (checkStartOver && main.GetPlayer().Level == MissionsTime.MISSION_SECONDS.Length) {
+		if (checkStartOver && main.GetPlayer().Level == MissionsText.MISSION_TEXT.Length) {
 			main.HideAllForms();
 			main.ShowForm(Main.FORM_START_OVER);
 			return;
