@@ -32,9 +32,9 @@ public static class TestGame
 	}
 
 	/// <summary>Starts a saved game whose prefs the setup writes, past the first-start story.</summary>
-	public static GameHost StartWith (Action setup)
+	public static GameHost StartWith (Action setup, string prefs = null)
 	{
-		string prefs = NewPrefs ();
+		prefs = prefs ?? NewPrefs ();
 		EngineHost.Reset (prefs);
 		PlayerPrefs.SetInt (MainPrefs.PREFS_GAME_STORY_FIRST_TIME, 1);
 		setup ();
