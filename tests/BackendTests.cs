@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IAPC.Android.Core;
 using UnityEngine;
 using Xunit;
 using static TestGame;
@@ -17,13 +16,7 @@ public class BackendTests
 	{
 		string email = "saver" + Guid.NewGuid ().ToString ("N") + "@mail.example.com";
 		GameHost game = Play ();
-		IAPCross.InEditor = true;
-		try {
-			game.Tap (MainPrefs.BUTTON_COINS);
-			game.Tap (MainPrefs.BUY_COINS_1_99);
-		} finally {
-			IAPCross.InEditor = false;
-		}
+		BuyPaidCoins (game);
 		game.Type ("Input_Save_Purchases_Email", "not an address");
 		game.Tap (MainPrefs.BUTTON_SAVE_PURCHASES_OK);
 		Assert.Contains ("TM_Save_Purchases_Invalid: *Invalid email address", game.Look ());

@@ -1,4 +1,3 @@
-using IAPC.Android.Core;
 using UnityEngine;
 using Xunit;
 using static TestGame;
@@ -130,13 +129,7 @@ public class PluginTests
 	public void Job13_APaidPackAddsCoinsAndRemovesAds ()
 	{
 		GameHost game = Play ();
-		IAPCross.InEditor = true;
-		try {
-			game.Tap (MainPrefs.BUTTON_COINS);
-			game.Tap (MainPrefs.BUY_COINS_1_99);
-		} finally {
-			IAPCross.InEditor = false;
-		}
+		BuyPaidCoins (game);
 		Assert.Equal (150 + 310, game.Player ().Coins);
 		Assert.Equal (1, PlayerPrefs.GetInt (MainPrefs.PREF_HIDE_ADS));
 		Assert.True (Shown ("Form_Save_Purchases"));

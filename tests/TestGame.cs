@@ -62,6 +62,18 @@ public static class TestGame
 		});
 	}
 
+	/// <summary>Buys the 300 coins pack with the billing stand-in made to pay, by this test's own call.</summary>
+	public static void BuyPaidCoins (GameHost game)
+	{
+		IAPC.Android.Core.IAPCross.InEditor = true;
+		try {
+			game.Tap (MainPrefs.BUTTON_COINS);
+			game.Tap (MainPrefs.BUY_COINS_1_99);
+		} finally {
+			IAPC.Android.Core.IAPCross.InEditor = false;
+		}
+	}
+
 	public static Player Player (this GameHost game)
 	{
 		return game.Scene.main.GetPlayer ();

@@ -203,14 +203,11 @@ namespace UnityEngine {
 	public class AudioSource : Behaviour {
 		public AudioClip clip;
 		public float volume = 1;
-		public bool isPlaying { get; private set; }
 
 		public void Play () {
-			isPlaying = clip != null;
 		}
 
 		public void Stop () {
-			isPlaying = false;
 		}
 	}
 

@@ -25,10 +25,6 @@ namespace UnityEngine {
 
 		public static void DontDestroyOnLoad (Object target) {
 		}
-
-		public override string ToString () {
-			return name;
-		}
 	}
 
 	[AttributeUsage (AttributeTargets.Field)]

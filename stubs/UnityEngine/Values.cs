@@ -26,10 +26,6 @@ namespace UnityEngine {
 		public static Vector3 operator + (Vector3 a, Vector3 b) {
 			return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
 		}
-
-		public override string ToString () {
-			return string.Format ("({0}, {1}, {2})", x, y, z);
-		}
 	}
 
 	public struct Color {
@@ -47,10 +43,6 @@ namespace UnityEngine {
 
 		public static Color white {
 			get { return new Color (1, 1, 1, 1); }
-		}
-
-		public override string ToString () {
-			return string.Format ("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
 		}
 	}
 
@@ -91,17 +83,14 @@ namespace UnityEngine {
 	}
 
 	public enum TextAnchor {
-		UpperLeft,
 		MiddleCenter = 4
 	}
 
 	public enum KeyCode {
-		None = 0,
 		Escape = 27
 	}
 
 	public enum RuntimePlatform {
-		WindowsEditor = 7,
 		Android = 11
 	}
 
