@@ -643,38 +643,33 @@ public class GameScene
 		customize.spriteButtonSelected = new Sprite { name = "Selected" };
 
 		customize.materialWalls = new Material { name = "Walls" };
-		customize.WALLS_COLORS = Colors (6);
 		Group (form, buttonEvents, new[] { MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_DEFAULT, MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_GRAY,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_BLUE, MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_PINK,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_GREEN, MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_YELLOW },
-			new[] { 0, 100, 150, 200, 250, 300 }, out customize.imagesWalls, out customize.buttonsWalls, out customize.textsWalls);
+			new[] { 0, 100, 150, 200, 250, 300 }, out customize.WALLS_COLORS, out customize.imagesWalls, out customize.buttonsWalls, out customize.textsWalls);
 
 		customize.materialFloor = new Material { name = "Floor" };
-		customize.FLOOR_COLORS = Colors (5);
 		Group (form, buttonEvents, new[] { MainPrefs.BUTTON_CUSTOMIZE_ROOM_FLOOR_DEFAULT, MainPrefs.BUTTON_CUSTOMIZE_ROOM_FLOOR_GRAY,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_FLOOR_BLUE, MainPrefs.BUTTON_CUSTOMIZE_ROOM_FLOOR_YELLOW,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_FLOOR_GREEN },
-			new[] { 0, 100, 150, 200, 250 }, out customize.imagesFloor, out customize.buttonsFloor, out customize.textsFloor);
+			new[] { 0, 100, 150, 200, 250 }, out customize.FLOOR_COLORS, out customize.imagesFloor, out customize.buttonsFloor, out customize.textsFloor);
 
 		customize.materialServers = new Material { name = "Servers" };
-		customize.SERVERS_COLORS = Colors (6);
 		Group (form, buttonEvents, new[] { MainPrefs.BUTTON_CUSTOMIZE_ROOM_SERVERS_DEFAULT, MainPrefs.BUTTON_CUSTOMIZE_ROOM_SERVERS_BLACK,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_SERVERS_BLUE, MainPrefs.BUTTON_CUSTOMIZE_ROOM_SERVERS_PINK,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_SERVERS_GREEN, MainPrefs.BUTTON_CUSTOMIZE_ROOM_SERVERS_YELLOW },
-			new[] { 0, 5, 8, 10, 12, 15 }, out customize.imagesServers, out customize.buttonsServers, out customize.textsServers);
+			new[] { 0, 5, 8, 10, 12, 15 }, out customize.SERVERS_COLORS, out customize.imagesServers, out customize.buttonsServers, out customize.textsServers);
 
 		customize.materialHackerDesk = new Material { name = "HackerDesk" };
-		customize.HACKER_DESK_COLORS = Colors (5);
 		Group (form, buttonEvents, new[] { MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_DESK_DEFAULT, MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_DESK_BLACK,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_DESK_BLUE, MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_DESK_PINK,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_DESK_GREEN },
-			new[] { 0, 120, 160, 200, 240 }, out customize.imagesHackerDesk, out customize.buttonsHackerDesk, out customize.textsHackerDesk);
+			new[] { 0, 120, 160, 200, 240 }, out customize.HACKER_DESK_COLORS, out customize.imagesHackerDesk, out customize.buttonsHackerDesk, out customize.textsHackerDesk);
 
 		customize.materialHackerChair = new Material { name = "HackerChair" };
-		customize.HACKER_CHAIR_COLORS = Colors (3);
 		Group (form, buttonEvents, new[] { MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_CHAIR_DEFAULT, MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_CHAIR_GRAY,
 			MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_CHAIR_DARK_BLUE },
-			new[] { 0, 6, 9 }, out customize.imagesHackerChair, out customize.buttonsHackerChair, out customize.textsHackerChair);
+			new[] { 0, 6, 9 }, out customize.HACKER_CHAIR_COLORS, out customize.imagesHackerChair, out customize.buttonsHackerChair, out customize.textsHackerChair);
 		return form;
 	}
 
@@ -689,8 +684,9 @@ public class GameScene
 
 	/// <summary>One colour group: UI buttons whose labels hold their price, each tap sent to ButtonEvents.CanvasButtonAction.</summary>
 	private void Group (GameObject form, ButtonEvents buttonEvents, string[] names, int[] prices,
-		out Image[] images, out Button[] buttons, out Text[] texts)
+		out Color[] colors, out Image[] images, out Button[] buttons, out Text[] texts)
 	{
+		colors = Colors (names.Length);
 		images = new Image[names.Length];
 		buttons = new Button[names.Length];
 		texts = new Text[names.Length];
