@@ -11,14 +11,10 @@ public class ComponentsAway : MonoBehaviour
         string str = string.Empty;
 
         // Only hours, minutes and seconds are read, so whole days drop out of the text; 90000
-        // seconds shows as 01 hours 00 min.
+        // seconds shows as 01 hours 00 min and 00 sec.
         if (time.Hours == 0)
         {
             str = string.Format("{0:D2} min and {1:D2} sec", time.Minutes, time.Seconds);
-        }
-        else if (time.Minutes == 0)
-        {
-            str = string.Format("{0:D2} sec", time.Seconds);
         }
         else
         {
