@@ -193,7 +193,7 @@ public class ComponentsCustomizeRoom : MonoBehaviour {
                 textsWalls[j].text = SELECT;
             }
         }
-        UpdateGroupWall();
+        UpdateFormComponents();
     }
 
     /// <summary>
@@ -258,7 +258,7 @@ public class ComponentsCustomizeRoom : MonoBehaviour {
                 textsFloor[j].text = SELECT;
             }
         }
-        UpdateGroupFloor();
+        UpdateFormComponents();
     }
 
     /// <summary>
@@ -319,7 +319,7 @@ public class ComponentsCustomizeRoom : MonoBehaviour {
                 textsServers[j].text = SELECT;
             }
         }
-        UpdateGroupServers();
+        UpdateFormComponents();
     }
 
     /// <summary>
@@ -380,7 +380,7 @@ public class ComponentsCustomizeRoom : MonoBehaviour {
                 textsHackerDesk[j].text = SELECT;
             }
         }
-        UpdateGroupHackerDesk();
+        UpdateFormComponents();
     }
 
     /// <summary>
@@ -434,7 +434,7 @@ public class ComponentsCustomizeRoom : MonoBehaviour {
                 textsHackerChair[j].text = SELECT;
             }
         }
-        UpdateGroupHackerChair();
+        UpdateFormComponents();
     }
 
     /// <summary>
