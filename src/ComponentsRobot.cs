@@ -17,6 +17,7 @@ public class ComponentsRobot : MonoBehaviour {
 		formRobot.SetActive (true);
 
 		inputAnswer.text = string.Empty;
+		invalidAnswer.SetActive (false);
 		
 		// Question and answer share this index, so both arrays must stay the same length and
 		// order.
