@@ -59,6 +59,7 @@ public class GameAchievements : MonoBehaviour {
 		Social.localUser.Authenticate((bool success) => {
 			if (success) {
 				Debug.Log("==iOS GC authenticate OK");
+				UpdateGooglePlayButton();
 			}
 			else {
 				Debug.Log("==iOS GC authenticate Failed");
