@@ -14,11 +14,6 @@ namespace UnityEngine {
 	public static class Random {
 		private static System.Random random = new System.Random ();
 
-		/// <summary>Seeds the generator, so that a run can be repeated.</summary>
-		public static void InitState (int seed) {
-			random = new System.Random (seed);
-		}
-
 		/// <summary>The int overload never returns max.</summary>
 		public static int Range (int min, int max) {
 			return max <= min ? min : random.Next (min, max);

@@ -30,10 +30,6 @@ namespace UnityEngine {
 			}
 		}
 
-		public bool isDone {
-			get { return request.IsCompleted; }
-		}
-
 		public string text {
 			get { return System.Text.Encoding.UTF8.GetString (bytes); }
 		}
