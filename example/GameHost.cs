@@ -129,6 +129,10 @@ public class GameHost
 			if (!string.IsNullOrEmpty (text)) {
 				texts.Add (go.name + ": " + text.Replace ("\n", " "));
 			}
+			Renderer picture = go.GetComponent<Renderer> ();
+			if (picture != null && picture.enabled && picture.material.mainTexture != null) {
+				texts.Add (go.name + ": picture " + picture.material.mainTexture.name);
+			}
 		}
 		sb.AppendLine ("Forms: " + (forms.Count == 0 ? "none" : string.Join (", ", forms)));
 		foreach (string line in texts) {
