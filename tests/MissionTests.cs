@@ -71,6 +71,9 @@ public class MissionTests
 		game.Type ("Input_Robot_Answer", answer.ToString ());
 		game.Tap (MainPrefs.BUTTON_ROBOT_OK);
 		Assert.False (Shown ("Form_Robot"));
+		game.Tap (MainPrefs.ROOM_COLLIDER, 70);
+		Assert.True (Shown ("Form_Robot"));
+		Assert.False (Shown ("Robot_Invalid_Answer"));
 	}
 
 	[Fact]
@@ -171,7 +174,7 @@ public class MissionTests
 	[Fact]
 	public void Job26_PausingSavesAndTimeAwayTimesBooksComesOffTheMission ()
 	{
-		GameHost game = InMission (1, 3000, () => PlayerPrefs.SetInt (MainPrefs.PREFS_BOOKS_COUNT, 3));
+		GameHost game = InMission (10, 10000, () => PlayerPrefs.SetInt (MainPrefs.PREFS_BOOKS_COUNT, 3));
 		game.Tap ("Button_Away_OK");
 		game.Player ().Coins = 777;
 		game.Pause ();
@@ -184,6 +187,10 @@ public class MissionTests
 		Assert.InRange (game.Scene.main.GetMissionTimerGUI ().GetSeconds (), seconds - 302, seconds - 299);
 		game.Tap (MainPrefs.BUTTON_AWAY_OK);
 		Assert.Contains ("Forms: none", game.Look ());
+		game.Pause ();
+		PlayerPrefs.SetString (MainPrefs.PREFS_LAST_SAVED_DATE_TIME, DateTime.Now.AddSeconds (-1202).ToString ());
+		game.Resume ();
+		Assert.Contains ("01 hours 00 min and 0", game.Look ());
 	}
 
 	private static string TestPrefsFile ()

@@ -167,6 +167,7 @@ public class PluginTests
 		Assert.Equal (achievements.textureGooglePlayLogin, achievements.rendererGooglePlay.material.mainTexture);
 		game.Tap (MainPrefs.BUTTON_GP_LOGOUT);
 		Assert.True (Social.localUser.authenticated);
+		Assert.Equal (achievements.textureGooglePlayLogout, achievements.rendererGooglePlay.material.mainTexture);
 		game.Tap (MainPrefs.BUTTON_MORE_GAMES);
 		game.Tap (MainPrefs.BUTTON_FACEBOOK);
 		game.Tap (MainPrefs.BUTTON_GOOGLE_PLUS);

@@ -73,6 +73,7 @@ public class RoomTests
 		Assert.False (GameObject.Find (MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_PINK).GetComponent<Button> ().interactable);
 		game.Tap (MainPrefs.BUTTON_CUSTOMIZE_ROOM_WALL_GRAY);
 		Assert.Equal (50, game.Player ().Coins);
+		Assert.False (GameObject.Find (MainPrefs.BUTTON_CUSTOMIZE_ROOM_FLOOR_GRAY).GetComponent<Button> ().interactable);
 		Assert.Contains ("Buy_Wall_Gray: SELECTED", game.Look ());
 		Assert.Contains ("Buy_Wall_Default: SELECT", game.Look ());
 		Assert.Equal (room.WALLS_COLORS [ComponentsCustomizeRoom.WALL_GREY], room.materialWalls.color);
@@ -82,6 +83,7 @@ public class RoomTests
 		Assert.Equal (50, game.Player ().Coins);
 		game.Tap (MainPrefs.BUTTON_CUSTOMIZE_ROOM_SERVERS_BLACK);
 		Assert.Equal (5, game.Player ().Diamonds);
+		Assert.False (GameObject.Find (MainPrefs.BUTTON_CUSTOMIZE_ROOM_HACKER_CHAIR_GRAY).GetComponent<Button> ().interactable);
 		Assert.Contains ("Buy_Servers_Black: SELECTED", game.Look ());
 	}
 
