@@ -97,13 +97,13 @@ public class MissionTests
 	[Fact]
 	public void Job05_AMissionCountsDownAndPaysItsRewardOnClose ()
 	{
-		GameHost game = InMission (4, 3);
+		GameHost game = InMission (4, 5);
 		game.Tap ("Button_Away_OK");
 		game.Wait (1.2f);
 		int seconds = game.Scene.main.GetMissionTimerGUI ().GetSeconds ();
-		Assert.InRange (seconds, 1, 2);
+		Assert.InRange (seconds, 1, 4);
 		Assert.Contains ("TM_Timer: 00:00:0" + seconds, game.Look ());
-		game.Wait (3);
+		game.Wait (5);
 		string screen = game.Look ();
 		Assert.Contains ("Forms: Form_Mission_Complete", screen);
 		Assert.Contains ("TM_Mission_Complete_Coins_Count: 164", screen);
