@@ -37,6 +37,9 @@ public class AdMobInterstitialAd : MonoBehaviour {
 	private void RequestInterstitial () {
 		if (ads.Show == 0) {
 			string adUnitId = "YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
+			if (this.interstitial != null) {
+				this.interstitial.Destroy();
+			}
 			this.interstitial = new InterstitialAd(adUnitId);
 
 			AdRequest request = new AdRequest.Builder().Build();

@@ -1,5 +1,5 @@
 // Stand-in for the AdMob plug-in (GoogleMobileAds.Api): an interstitial loads, reports IsLoaded,
-// and Show prints that an ad was shown and unloads it.
+// Show prints that an ad was shown and unloads it, and Destroy releases it.
 using System;
 
 namespace GoogleMobileAds.Api {
@@ -26,6 +26,11 @@ namespace GoogleMobileAds.Api {
 
 		public bool IsLoaded () {
 			return loaded;
+		}
+
+		public void Destroy () {
+			loaded = false;
+			Console.WriteLine ("Interstitial ad destroyed: " + adUnitId);
 		}
 
 		public void Show () {
