@@ -31,6 +31,10 @@ public class Badge : MonoBehaviour {
 		WWW www = new WWW (BADGE_1_ICON);
 		yield return www;
 
+		if (!string.IsNullOrEmpty (www.error)) {
+			yield break;
+		}
+
 		// images.badge belongs to BadgeImages, which survives scene loads, so the else branch
 		// below can reuse it.
 		www.LoadImageIntoTexture (images.badge);

@@ -26,9 +26,13 @@ namespace UnityEngine {
 			try {
 				bytes = request.GetAwaiter ().GetResult ();
 			} catch (Exception e) {
+				error = e.Message;
 				Debug.Log ("WWW error: " + e.Message);
 			}
 		}
+
+		/// <summary>Null after a successful answer, else what went wrong.</summary>
+		public string error { get; private set; }
 
 		public string text {
 			get { return System.Text.Encoding.UTF8.GetString (bytes); }
