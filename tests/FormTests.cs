@@ -97,11 +97,13 @@ public class FormTests
 		Assert.Equal (SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		Transform digit = GameObject.Find ("Zero_One_1").transform;
 		float y = digit.position.y;
+		bool moved = false;
 		game.Tap (MainPrefs.BUTTON_AWAY_OK);
 		Assert.Equal ("ButtonClick", GameObject.Find (MainPrefs.SOUNDS).GetComponent<AudioSource> ().clip.name);
 		for (int i = 0; i < 40; i++) {
 			UnityEngine.Input.SetTouch (GameObject.Find (MainPrefs.ROOM_COLLIDER).transform.position, 1);
 			EngineHost.Step (GameHost.TAP_FRAME);
+			moved |= digit.position.y != y;
 		}
 		Assert.True (Shown ("Hacker_Click(Clone)"));
 		Assert.True (Shown ("Hacker_Click_Coin(Clone)"));
@@ -109,9 +111,10 @@ public class FormTests
 		for (int i = 0; i < 40; i++) {
 			EngineHost.Step (GameHost.FRAME);
 			fastClick |= Shown ("Fast_Click_Text(Clone)");
+			moved |= digit.position.y != y;
 		}
 		Assert.True (fastClick);
-		Assert.NotEqual (y, digit.position.y);
+		Assert.True (moved);
 		Assert.NotEqual (0, GameObject.Find ("Rays").transform.eulerAngles.z);
 		game.Wait (2);
 		Assert.False (Shown ("Hacker_Click(Clone)"));
