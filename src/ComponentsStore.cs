@@ -287,7 +287,7 @@ public class ComponentsStore : MonoBehaviour {
 		textButtonElectricity.text = PRICE_ELECTRICITY.ToString();
 
 		// Ad reward, added without clamping, like FreeHDD.
-		player.Electricity += (int)INCREASE_ELECTRICITY_VALUE;
+		player.Electricity += INCREASE_ELECTRICITY_VALUE;
         main.GetProgressLevelValue().UpdateProgressBarElectricity(player.Electricity);
 
 		Instantiate(PrefabElectricity);
@@ -310,8 +310,8 @@ public class ComponentsStore : MonoBehaviour {
 			player.Diamonds -= PRICE_ELECTRICITY;
             main.GetComponentsMain().UpdateDiamondsGUI();
 			
-			// Adds the same 10 as INCREASE_ELECTRICITY_VALUE, clamped to the maximum.
-			player.Electricity += 10;
+			// Adds INCREASE_ELECTRICITY_VALUE, clamped to the maximum.
+			player.Electricity += INCREASE_ELECTRICITY_VALUE;
 			if (player.Electricity > ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE) {
                 player.Electricity = ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE;
             }
