@@ -147,9 +147,9 @@ public class ComponentsBoxGift : MonoBehaviour
         main.GetPlayer().Electricity++;
 
         // Electricity is capped at 100.
-        if (main.GetPlayer().Electricity >= 100)
+        if (main.GetPlayer().Electricity >= ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE)
         {
-            main.GetPlayer().Electricity = 100;
+            main.GetPlayer().Electricity = ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE;
         }
 
         main.GetProgressLevelValue().UpdateProgressBarElectricity(main.GetPlayer().Electricity);
@@ -161,9 +161,9 @@ public class ComponentsBoxGift : MonoBehaviour
         main.GetPlayer().HDD++;
 
         // HDD is capped at 100.
-        if (main.GetPlayer().HDD >= 100)
+        if (main.GetPlayer().HDD >= ProgressLevelValue.DEFAULT_HDD_VALUE)
         {
-            main.GetPlayer().HDD = 100;
+            main.GetPlayer().HDD = ProgressLevelValue.DEFAULT_HDD_VALUE;
         }
 
         main.GetProgressLevelValue().UpdateProgressBarHDD(main.GetPlayer().HDD);

@@ -72,14 +72,14 @@ public class ComponentsGameComplete : MonoBehaviour {
         main.GetPlayer().Level = 0;
         PlayerPrefs.SetInt(MainPrefs.PREFS_LEVEL,0);
         main.GetMissionTimerGUI().UpdateLevelGUI();
-        main.GetPlayer().HDD = 100;
+        main.GetPlayer().HDD = ProgressLevelValue.DEFAULT_HDD_VALUE;
         PlayerPrefs.SetInt(MainPrefs.PREFS_HDD_PROGRESS,
                 main.GetPlayer().HDD);
-        main.GetProgressLevelValue().UpdateProgressBarHDD(100);
-        main.GetPlayer().Electricity = 100;
+        main.GetProgressLevelValue().UpdateProgressBarHDD(ProgressLevelValue.DEFAULT_HDD_VALUE);
+        main.GetPlayer().Electricity = ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE;
         PlayerPrefs.SetInt(MainPrefs.PREFS_ELECTRICITY_PROGRESS,
                 main.GetPlayer().Electricity);
-        main.GetProgressLevelValue().UpdateProgressBarElectricity(100);
+        main.GetProgressLevelValue().UpdateProgressBarElectricity(ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE);
         main.GetPlayer().Desks = 0;
         PlayerPrefs.SetInt(MainPrefs.PREFS_DESK_COUNT,0);
         main.GetComponentsStore().UpdateDesksInRoom(0);

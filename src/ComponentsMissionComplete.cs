@@ -236,12 +236,12 @@ public class ComponentsMissionComplete : MonoBehaviour {
 		main.GetPlayer().StatisticsAllDiamondsCount += diamonds;
 		main.GetPlayer().HDD += hdd;
 		// HDD and electricity are capped at 100, the progress bars' full value.
-		if (main.GetPlayer().HDD>100) {
-			main.GetPlayer().HDD = 100;
+		if (main.GetPlayer().HDD>ProgressLevelValue.DEFAULT_HDD_VALUE) {
+			main.GetPlayer().HDD = ProgressLevelValue.DEFAULT_HDD_VALUE;
 		}
 		main.GetPlayer().Electricity += electricity;
-		if (main.GetPlayer().Electricity>100) {
-			main.GetPlayer().Electricity = 100;
+		if (main.GetPlayer().Electricity>ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE) {
+			main.GetPlayer().Electricity = ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE;
 		}
 		
 		main.GetComponentsMain().UpdateCoinsGUI();

@@ -570,16 +570,16 @@ public class Main : MonoBehaviour
 			if (rand == 1) {
 				player.Electricity += addValue;
 				// Both resources are capped at 100.
-				if(player.Electricity > 100) {
-					player.Electricity = 100;
+				if(player.Electricity > ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE) {
+					player.Electricity = ProgressLevelValue.DEFAULT_ELECTRICITY_VALUE;
 				}
 				Instantiate (prefabBonusItemElectricity);
 				progressLevelValue.UpdateProgressBarElectricity (player.Electricity);
 			}
 			if (rand == 2) {
 				player.HDD += addValue;
-				if(player.HDD > 100) {
-					player.HDD = 100;
+				if(player.HDD > ProgressLevelValue.DEFAULT_HDD_VALUE) {
+					player.HDD = ProgressLevelValue.DEFAULT_HDD_VALUE;
 				}
 				Instantiate (prefabBonusItemHDD);
 				progressLevelValue.UpdateProgressBarHDD (player.HDD);
