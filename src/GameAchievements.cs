@@ -49,8 +49,6 @@ public class GameAchievements : MonoBehaviour {
 	// Login to GooglePlay Games
 	public void Login () {
 		
-		bool isAuthenticated = Social.localUser.authenticated;
-		
 		// Enables debug logging.
 		GooglePlayGames.PlayGamesPlatform.DebugLogEnabled = true;
 		// Registers a global platform.
