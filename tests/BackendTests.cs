@@ -12,7 +12,7 @@ public class BackendTests
 	}
 
 	[Fact]
-	public void Job14_AfterAPaidPurchaseAGoodEmailIsKeptAndTheAmountSent ()
+	public void AfterAPaidPurchaseAGoodEmailIsKeptAndTheAmountSent ()
 	{
 		string email = "saver" + Guid.NewGuid ().ToString ("N") + "@mail.example.com";
 		GameHost game = Play ();
@@ -28,7 +28,7 @@ public class BackendTests
 	}
 
 	[Fact]
-	public void Job15_RestoringAddsTheRecordUnlessTheEmailIsUnknownOrUsedUp ()
+	public void RestoringAddsTheRecordUnlessTheEmailIsUnknownOrUsedUp ()
 	{
 		string email = "restorer" + Guid.NewGuid ().ToString ("N") + "@mail.example.com";
 		string usedUp = "usedup" + Guid.NewGuid ().ToString ("N") + "@mail.example.com";
@@ -62,7 +62,7 @@ public class BackendTests
 	}
 
 	[Fact]
-	public void Job30_TheBadgeLoadsShowsAndOnceOpenedStaysHidden ()
+	public void TheBadgeLoadsShowsAndOnceOpenedStaysHidden ()
 	{
 		string prefs = NewPrefs ();
 		GameHost game = StartWith (() => { }, prefs);

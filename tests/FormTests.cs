@@ -7,7 +7,7 @@ using static TestGame;
 public class FormTests
 {
 	[Fact]
-	public void Job21_FriendsShareTheGameAndTheStoryClosesBackToFriends ()
+	public void FriendsShareTheGameAndTheStoryClosesBackToFriends ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_FRIENDS);
@@ -21,7 +21,7 @@ public class FormTests
 	}
 
 	[Fact]
-	public void Job22_RatingHidesTheButtonForGoodOrUntilTheNextStart ()
+	public void RatingHidesTheButtonForGoodOrUntilTheNextStart ()
 	{
 		string prefs = NewPrefs ();
 		GameHost game = StartWith (() => { }, prefs);
@@ -43,7 +43,7 @@ public class FormTests
 	}
 
 	[Fact]
-	public void Job23_SharingAMissionOpensTheShareUrlWithTheLevel ()
+	public void SharingAMissionOpensTheShareUrlWithTheLevel ()
 	{
 		GameHost game = InMission (7, 2);
 		game.Tap (MainPrefs.BUTTON_AWAY_OK);
@@ -57,7 +57,7 @@ public class FormTests
 	}
 
 	[Fact]
-	public void Job24_TheDictionaryOpensAndCloses ()
+	public void TheDictionaryOpensAndCloses ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_HELP_DICTIONARY);
@@ -67,7 +67,7 @@ public class FormTests
 	}
 
 	[Fact]
-	public void Job25_BackClosesFormsOrAsksToExitAndYesSavesAndQuits ()
+	public void BackClosesFormsOrAsksToExitAndYesSavesAndQuits ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_ABOUT);
@@ -91,7 +91,7 @@ public class FormTests
 	}
 
 	[Fact]
-	public void Job31_EffectsAppearAndRemoveThemselvesAndButtonsClick ()
+	public void EffectsAppearAndRemoveThemselvesAndButtonsClick ()
 	{
 		GameHost game = InMission (1, 3000);
 		Assert.Equal (SleepTimeout.NeverSleep, Screen.sleepTimeout);
@@ -123,7 +123,7 @@ public class FormTests
 	}
 
 	[Fact]
-	public void Job32_Benchmark03MakesItsLabelsWithTheChosenTextComponent ()
+	public void Benchmark03MakesItsLabelsWithTheChosenTextComponent ()
 	{
 		StringWriter output = new StringWriter ();
 		Console.SetOut (output);

@@ -6,7 +6,7 @@ using static TestGame;
 public class MissionTests
 {
 	[Fact]
-	public void Job01_FirstStartOpensTheStoryAndASecondStartLoadsTheSave ()
+	public void FirstStartOpensTheStoryAndASecondStartLoadsTheSave ()
 	{
 		string prefs = NewPrefs ();
 		GameHost game = Start (prefs);
@@ -32,7 +32,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job02_TappingTheHackerPaysACoinOnThe40thTapAndSpeedsTheMission ()
+	public void TappingTheHackerPaysACoinOnThe40thTapAndSpeedsTheMission ()
 	{
 		GameHost game = Play ();
 		Assert.False (Shown (MainPrefs.ROOM_COLLIDER));
@@ -54,7 +54,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job03_MoreThan35TapsInASecondAskTheRobotQuestion ()
+	public void MoreThan35TapsInASecondAskTheRobotQuestion ()
 	{
 		GameHost game = InMission (1, 3000);
 		game.Tap (MainPrefs.ROOM_COLLIDER, 70);
@@ -77,7 +77,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job04_ANewMissionShowsItsTextAndStartsTheTimer ()
+	public void ANewMissionShowsItsTextAndStartsTheTimer ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.POLICEMAN);
@@ -95,7 +95,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job05_AMissionCountsDownAndPaysItsRewardOnClose ()
+	public void AMissionCountsDownAndPaysItsRewardOnClose ()
 	{
 		GameHost game = InMission (4, 5);
 		game.Tap ("Button_Away_OK");
@@ -117,7 +117,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job06_SkippingPaysDiamondsOrOpensTheDiamondsForm ()
+	public void SkippingPaysDiamondsOrOpensTheDiamondsForm ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_DIAMONDS_SKIP_MISSION);
@@ -140,7 +140,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job07_TheMissionsListPagesByFourAndLocksLaterMissions ()
+	public void TheMissionsListPagesByFourAndLocksLaterMissions ()
 	{
 		GameHost game = StartWith (() => PlayerPrefs.SetInt (MainPrefs.PREFS_LEVEL, 6));
 		game.Tap (MainPrefs.BUTTON_MISSIONS);
@@ -157,7 +157,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job09_WithNoHDDATapPausesTheMissionAndOpensTheHDDForm ()
+	public void WithNoHDDATapPausesTheMissionAndOpensTheHDDForm ()
 	{
 		GameHost game = InMission (1, 3000, () => PlayerPrefs.SetInt (MainPrefs.PREFS_HDD_PROGRESS, 0));
 		game.Tap ("Button_Away_OK");
@@ -172,7 +172,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job26_PausingSavesAndTimeAwayTimesBooksComesOffTheMission ()
+	public void PausingSavesAndTimeAwayTimesBooksComesOffTheMission ()
 	{
 		GameHost game = InMission (10, 10000, () => PlayerPrefs.SetInt (MainPrefs.PREFS_BOOKS_COUNT, 3));
 		game.Tap ("Button_Away_OK");
@@ -199,7 +199,7 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void Job27_AfterTheLastMissionStartingOverResetsTheGameAndCountsIt ()
+	public void AfterTheLastMissionStartingOverResetsTheGameAndCountsIt ()
 	{
 		GameHost game = StartWith (() => {
 			PlayerPrefs.SetInt (MainPrefs.PREFS_LEVEL, MissionsText.MISSION_TEXT.Length);

@@ -5,7 +5,7 @@ using static TestGame;
 public class PluginTests
 {
 	[Fact]
-	public void Job05_CompletingAMissionReportsTheLevelAchievements ()
+	public void CompletingAMissionReportsTheLevelAchievements ()
 	{
 		GameHost game = InMission (2, 1);
 		game.Tap (MainPrefs.BUTTON_AWAY_OK);
@@ -16,7 +16,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job08_BelowFivePercentTheStoreGivesHDDForAVideo ()
+	public void BelowFivePercentTheStoreGivesHDDForAVideo ()
 	{
 		GameHost game = StartWith (() => {
 			PlayerPrefs.SetInt (MainPrefs.PREFS_HDD_PROGRESS, 3);
@@ -33,7 +33,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job10_TheGiftBoxPaysItsRewardTwiceAfterAVideo ()
+	public void TheGiftBoxPaysItsRewardTwiceAfterAVideo ()
 	{
 		GameHost game = StartWith (() => {
 			PlayerPrefs.SetInt (MainPrefs.PREFS_HDD_PROGRESS, 50);
@@ -54,7 +54,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job11_TheBonusItemVideoStartsTheMatrixEffectWithTopUps ()
+	public void TheBonusItemVideoStartsTheMatrixEffectWithTopUps ()
 	{
 		GameHost game = StartWith (() => {
 			PlayerPrefs.SetInt (MainPrefs.PREFS_HDD_PROGRESS, 10);
@@ -78,7 +78,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job11_DuringACoinBonusTaps15And30PayExtraCoins ()
+	public void DuringACoinBonusTaps15And30PayExtraCoins ()
 	{
 		GameHost game = InMission (1, 3000);
 		game.Tap (MainPrefs.BUTTON_AWAY_OK);
@@ -93,7 +93,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job12_AFreeVideoGivesCoinsAndDiamondsOrTellsThereIsNone ()
+	public void AFreeVideoGivesCoinsAndDiamondsOrTellsThereIsNone ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_COINS);
@@ -114,7 +114,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job13_APackPurchaseAnswersUnpaid ()
+	public void APackPurchaseAnswersUnpaid ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_COINS);
@@ -126,7 +126,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job13_APaidPackAddsCoinsAndRemovesAds ()
+	public void APaidPackAddsCoinsAndRemovesAds ()
 	{
 		GameHost game = Play ();
 		BuyPaidCoins (game);
@@ -137,7 +137,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job19_StatisticsShowAndTheTappedLeaderboardIsReported ()
+	public void StatisticsShowAndTheTappedLeaderboardIsReported ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_ACHIEVEMENTS);
@@ -156,7 +156,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job20_AboutSignsInAndOutOfTheGamesServiceAndOpensLinks ()
+	public void AboutSignsInAndOutOfTheGamesServiceAndOpensLinks ()
 	{
 		GameHost game = Play ();
 		GameAchievements achievements = game.Scene.main.GetGameAchievements ();
@@ -178,7 +178,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job28_FormsShowALoadedInterstitialAndTheNextLoads45SecondsLater ()
+	public void FormsShowALoadedInterstitialAndTheNextLoads45SecondsLater ()
 	{
 		GameHost game = Play ();
 		int Shows () => Output.ToString ().Split ("Interstitial ad shown").Length - 1;
@@ -195,7 +195,7 @@ public class PluginTests
 	}
 
 	[Fact]
-	public void Job29_StartSchedulesANotificationTwoHoursAhead ()
+	public void StartSchedulesANotificationTwoHoursAhead ()
 	{
 		Start ();
 		Assert.Matches ("Android: com.angels.lib.notifyservice.UNativeNotification.showNotification\\(com.unity3d.player.UnityPlayer, 7200000, 11151, Hacker, .+\\)",

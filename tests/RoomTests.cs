@@ -6,7 +6,7 @@ using static TestGame;
 public class RoomTests
 {
 	[Fact]
-	public void Job08_TheStoreSellsUpgradesAndPutsThemInTheRoom ()
+	public void TheStoreSellsUpgradesAndPutsThemInTheRoom ()
 	{
 		GameHost game = StartWith (() => {
 			PlayerPrefs.SetInt (MainPrefs.PREFS_COINS, 700);
@@ -39,7 +39,7 @@ public class RoomTests
 	}
 
 	[Fact]
-	public void Job16_BuyingAHackerTakesDiamondsOnceAndIsKeptForTheNextStart ()
+	public void BuyingAHackerTakesDiamondsOnceAndIsKeptForTheNextStart ()
 	{
 		string prefs = NewPrefs ();
 		GameHost game = StartWith (() => {
@@ -65,7 +65,7 @@ public class RoomTests
 	}
 
 	[Fact]
-	public void Job17_ARoomColourIsPaidOnceAppliedAndSaved ()
+	public void ARoomColourIsPaidOnceAppliedAndSaved ()
 	{
 		GameHost game = Play ();
 		ComponentsCustomizeRoom room = game.Scene.main.GetComponentsCustomizeRoom ();
@@ -88,7 +88,7 @@ public class RoomTests
 	}
 
 	[Fact]
-	public void Job18_TheHackerNameIsSavedOnCloseAndUsedInMissionTexts ()
+	public void TheHackerNameIsSavedOnCloseAndUsedInMissionTexts ()
 	{
 		GameHost game = Play ();
 		game.Tap (MainPrefs.BUTTON_HACKER_LEVEL);
