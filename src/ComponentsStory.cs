@@ -23,9 +23,9 @@ public class ComponentsStory : MonoBehaviour {
     
     void ShowGameStoryOnce () {
         
-        int iTemp = PlayerPrefs.GetInt(MainPrefs.PREFS_GAME_STORY_FIRST_TIME, 0);
+        int storyShown = PlayerPrefs.GetInt(MainPrefs.PREFS_GAME_STORY_FIRST_TIME, 0);
         
-        if (iTemp == 0) {
+        if (storyShown == 0) {
             main.ShowForm(Main.FORM_STORY);
             // Renames the close button so a first-launch close can be told apart from a later
             // close by the button's name.
